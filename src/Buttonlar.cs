@@ -24,12 +24,12 @@ public class Buttonlar : MonoBehaviour {
 			if(success){
 				gplcik.SetActive(true);
 				gplgir.SetActive(false);
+				Social.ReportScore(PlayerPrefs.GetInt("misket"),leaderboard,(success)=>{
+				});
 			}else{
 				gplcik.SetActive(false);
 				gplgir.SetActive(true);
 			}	
-		});
-		Social.ReportScore(PlayerPrefs.GetInt("misket"),leaderboard,(success)=>{
 		});
 		YeniReklamAl (null, null);
 	}
