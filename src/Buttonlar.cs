@@ -24,7 +24,7 @@ public class Buttonlar : MonoBehaviour {
 			if(success){
 				gplcik.SetActive(true);
 				gplgir.SetActive(false);
-				Social.ReportScore(PlayerPrefs.GetInt("misket"),leaderboard,(success)=>{
+				Social.ReportScore(PlayerPrefs.GetInt("misket"),leaderboard,(sent)=>{
 				});
 			}else{
 				gplcik.SetActive(false);
